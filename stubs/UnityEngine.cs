@@ -12,16 +12,16 @@ namespace UnityEngine
 
     public record struct Vector2(float x, float y)
     {
-        public static Vector2 one => new Vector2(1, 1);
-        public static Vector2 up => new Vector2(0, 1);
+        public static Vector2 one => new(1, 1);
+        public static Vector2 up => new(0, 1);
         public Vector2 normalized => this * (1 / MathF.Sqrt(x * x + y * y));
-        public static Vector2 operator *(Vector2 v, float f) => new Vector2(v.x * f, v.y * f);
+        public static Vector2 operator *(Vector2 v, float f) => new(v.x * f, v.y * f);
         public static Vector2 operator *(float f, Vector2 v) => v * f;
     }
 
     public record struct Vector3(float x, float y, float z)
     {
-        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
+        public static implicit operator Vector2(Vector3 v) => new(v.x, v.y);
     }
 
     public class Object
@@ -51,7 +51,7 @@ namespace UnityEngine
             components.Add(component);
             return component;
         }
-        public void Translate(Vector2 v) => position = new Vector2(position.x + v.x, position.y + v.y);
+        public void Translate(Vector2 v) => position = new(position.x + v.x, position.y + v.y);
     }
 
     public class Component : Object
