@@ -24,11 +24,11 @@ public static class Example
         for (var frame = 0; frame < 300; frame++)
         {
             PlayerLoop.Frame();
-            foreach (var collider in Object.FindObjectsOfType<Collider2D>())
+            if (frame % 50 == 0)
             {
-                var t = collider.transform;
-                if (frame % 50 == 0)
+                foreach (var collider in Object.FindObjectsOfType<Collider2D>())
                 {
+                    var t = collider.transform;
                     Debug.Log($"{t.name} {t.position.x:0.0} {t.position.y:0.0}");
                 }
             }
