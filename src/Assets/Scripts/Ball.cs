@@ -60,8 +60,7 @@ public class Ball : MonoBehaviour
     void OnTriggerEnter2D(Collider2D others)
     {
         
-        var otherstag = others.tag;
-        if (otherstag == "Paddle")
+        if (others.tag == "Paddle")
         {
             bool isRight = others.GetComponent<Paddle>().isRight;
             HitSound.Play();
